@@ -25,18 +25,15 @@ namespace VelvaTra
     /// <see cref="http://www.revitapidocs.com/2019/167cc464-465c-e884-bf6f-7d1624db2254.htm" />
     public IList<Solid> GetGeometryWithoutCutOuts()
     {
-      // Starts as an empty list so callers get no solids, never null, when the read throws.
       IList<Solid> result = new List<Solid>();
       
       try
       {
-        // Any exception from the IFC export utilities is swallowed, which hides why geometry is
-        // missing.
         result = ExporterIFCUtils.GetGeometryWithoutCutOuts(Item);
       }
       catch (Exception)
       {
-        // ignored
+        throw;
       }
       
       return result;
@@ -48,7 +45,6 @@ namespace VelvaTra
     /// <see cref="http://www.revitapidocs.com/2019/34bd3b9f-9c8c-12e0-95d6-c730d46528af.htm" />
     public IList<CurveLoop> GetElementCutOuts()
     {
-      // On failure the caller gets an empty loop list, the same as a host with no openings.
       IList<CurveLoop> result = new List<CurveLoop>();
       
       try
@@ -57,7 +53,7 @@ namespace VelvaTra
       }
       catch (Exception)
       {
-        // ignored
+        throw;
       }
 
       return result;

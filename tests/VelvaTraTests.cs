@@ -53,8 +53,8 @@ namespace VelvaTra.Tests
     {
       Assert.Throws<ArgumentNullException>(() => ((HostObject)null).SuppsRvt());
       var unreadable = new HostObject(null, null).SuppsRvt();
-      Assert.Empty(unreadable.GetGeometryWithoutCutOuts());
-      Assert.Empty(unreadable.GetElementCutOuts());
+      Assert.Throws<InvalidOperationException>(() => unreadable.GetGeometryWithoutCutOuts());
+      Assert.Throws<InvalidOperationException>(() => unreadable.GetElementCutOuts());
       Assert.False(new CurveLoop { Line(0, 0, 1, 0), Line(1, 0, 1, 1), Line(1, 1, 0, 2) }.IsCurveLoopValid());
     }
 
